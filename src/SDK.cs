@@ -66,12 +66,12 @@ namespace UnityForAndroid
                 num = iNum;
             }
             // Integer division maps the percentage to 0..10, e.g. 35 becomes 3, letting ran values
-            // 0 to 3 through, four of ten.
+            // 0 to 2 through, three of ten.
             num = num/10;
             System.Random r = new System.Random();
-            // Draws 0..9, so num of 9 or more always forwards and a negative num never does.
+            // Draws 0..9, so num of 10 or more always forwards and 0 or less never does.
             int ran = r.Next(0,10);
-            if (ran<=num)
+            if (ran<num)
             {
                 return U3dToSdk(cmd,data);
             }
@@ -94,7 +94,7 @@ namespace UnityForAndroid
             iNum = iNum/10;
             System.Random r = new System.Random();
             int ran = r.Next(0,10);
-            if (ran<=iNum)
+            if (ran<iNum)
             {
                 return U3dToSdk(cmd,data);
             }

@@ -37,6 +37,12 @@ public class SDKTests : IDisposable
     {
         Game.Replies[10] = "100";
         Assert.Equal(Header.EncodeJson(5, "hello"), SDK.Instance.U3dToSdkByProbability(-100, 5, "hello"));
+        // 0 percent never sends: 200 draws, each of which would send one time in ten if it did.
+        Game.Replies[10] = "0";
+        for (int i = 0; i < 200; i++)
+        {
+            Assert.Equal("-1", SDK.Instance.U3dToSdkByProbability(100, 5, "hello"));
+        }
     }
 
     [Fact]
@@ -53,5 +59,10 @@ public class SDKTests : IDisposable
         Assert.Equal(Header.EncodeJson(5, "hello"), SDK.Instance.U3dToSdkByProbability(5, "hello"));
         Game.Replies[10] = "-100";
         Assert.Equal("-1", SDK.Instance.U3dToSdkByProbability(5, "hello"));
+        Game.Replies[10] = "-1";
+        for (int i = 0; i < 200; i++)
+        {
+            Assert.Equal("-1", SDK.Instance.U3dToSdkByProbability(5, "hello"));
+        }
     }
 }
